@@ -43,17 +43,18 @@ namespace RadiationMeter
         }
 
         /// <summary>
-        /// Appends rows without clearing the list, and numbers them from 1 on every call. Subitems
-        /// must follow the column order FUN, DATA, UNIT, TIME.
+        /// Appends rows without clearing the list, and numbers each new row after the rows already
+        /// in it. Subitems must follow the column order FUN, DATA, UNIT, TIME.
         /// </summary>
         public void addDataTolistviewAndChar(List<RadiationObj> listOutAnalyzeData)
         {
             int sum = listOutAnalyzeData.Count;
+            int start = this.printableListView1.Items.Count;
             for (int i = 0; i < sum; i++)
             {
                 RadiationObj obj = listOutAnalyzeData[i];
 
-                ListViewItem lvi = new ListViewItem("" + (i + 1));
+                ListViewItem lvi = new ListViewItem("" + (start + i + 1));
 
                 lvi.SubItems.Add(obj.RadiationFun);
                 lvi.SubItems.Add(obj.RadiationData);
