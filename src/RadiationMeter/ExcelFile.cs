@@ -16,13 +16,17 @@ namespace MyExcel
         /// </summary>
         public void DataToExcel(ListView listView, string fileName)
         {
-            SaveFileDialog saveFileDialog = new SaveFileDialog();
-            saveFileDialog.Filter = "Excel files (*.xls)|*.xls";
-            saveFileDialog.DefaultExt = "xls";
-            saveFileDialog.FileName = fileName;
-            if (saveFileDialog.ShowDialog() != DialogResult.OK)
+            string path;
+            using (SaveFileDialog saveFileDialog = new SaveFileDialog())
             {
-                return;
+                saveFileDialog.Filter = "Excel files (*.xls)|*.xls";
+                saveFileDialog.DefaultExt = "xls";
+                saveFileDialog.FileName = fileName;
+                if (saveFileDialog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                path = saveFileDialog.FileName;
             }
 
             IWorkbook workbook = new HSSFWorkbook();
@@ -41,7 +45,7 @@ namespace MyExcel
                     row.CreateCell(i).SetCellValue(item.SubItems[i].Text);
                 }
             }
-            using (FileStream stream = new FileStream(saveFileDialog.FileName, FileMode.Create, FileAccess.Write))
+            using (FileStream stream = new FileStream(path, FileMode.Create, FileAccess.Write))
             {
                 workbook.Write(stream);
             }
