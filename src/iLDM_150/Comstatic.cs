@@ -1,4 +1,3 @@
-using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -26,7 +25,6 @@ namespace iLDM_150
             string[] values = null;
             List<string> lstPortName = new List<string>();
 
-            uint HKEY_LOCAL_MACHINE = 0x80000002;
             int hkey = -1;
             int result = RegOpenKey(HKEY_LOCAL_MACHINE,
                 @"Hardware\DEVICEMAP\SERIALCOMM", ref hkey);
