@@ -165,9 +165,9 @@ namespace RadiationMeter
             // "123456".
             for (int i = 0; i < 3; i++)
             {
-                byte highbyte = byteMessage[i];
-                resultString = (highbyte & 0x0f).ToString() + resultString;
-                resultString = (highbyte >> 4 & 0x0f).ToString() + resultString;
+                byte packedDigits = byteMessage[i];
+                resultString = (packedDigits & 0x0f).ToString() + resultString;
+                resultString = (packedDigits >> 4 & 0x0f).ToString() + resultString;
             }
             return resultString;
         }
@@ -176,14 +176,13 @@ namespace RadiationMeter
         /// </summary>
         private string parseTime(byte[] byteMessage)
         {
-            string strTime = "";
             // The year byte counts years after 2000. Each field is zero-padded to two digits, so
             // the result is MM-dd-20yy HH:mm.
             string year = "20";//年
-            string mouth = "";//月
+            string month = "";//月
             string day = "";//日
             string hour = "";//小时
-            string mini = "";//分钟
+            string minute = "";//分钟
             for (int i = 0; i < byteMessage.Length; i++)
             {
                 switch (i)
@@ -200,9 +199,9 @@ namespace RadiationMeter
                         //月
                         if (byteMessage[i] < 10)
                         {
-                            mouth += "0";
+                            month += "0";
                         }
-                        mouth += byteMessage[i];
+                        month += byteMessage[i];
                         break;
                     case 2:
                         //日
@@ -224,30 +223,28 @@ namespace RadiationMeter
                         //分
                         if (byteMessage[i] < 10)
                         {
-                            mini += "0";
+                            minute += "0";
                         }
-                        mini += byteMessage[i];
+                        minute += byteMessage[i];
                         break;
                 }
             }
 
-            strTime = mouth + "-" + day + "-" + year + " " + hour + ":" + mini;
-
-            return strTime;
+            return month + "-" + day + "-" + year + " " + hour + ":" + minute;
         }
         /// <summary>
         /// 输出指定格式数据字符串
         /// </summary>
-        /// <param name="parseDecimalLength"></param>
-        /// <param name="parseDataString"></param>
+        /// <param name="decimalLength"></param>
+        /// <param name="digits"></param>
         /// <returns></returns>
-        private string outDataString(int parseDecimalLength, string parseDataString)
+        private string outDataString(int decimalLength, string digits)
         {
             string sDot = Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
-            int length = parseDataString.Length;
-            string strCount = parseDataString.Insert(length - parseDecimalLength, sDot);
+            int length = digits.Length;
+            string strCount = digits.Insert(length - decimalLength, sDot);
             // The provider is shared between calls, so the digit count is set before every format.
-            provider.NumberDecimalDigits = parseDecimalLength;
+            provider.NumberDecimalDigits = decimalLength;
             strCount = Convert.ToDouble(strCount).ToString("F", provider);
             return strCount;
         }
