@@ -111,7 +111,7 @@ namespace RadiationMeter
             this.SaveToolStripButton.Name = "SaveToolStripButton";
             this.SaveToolStripButton.Size = new System.Drawing.Size(23, 22);
             this.SaveToolStripButton.Text = "Save";
-            this.SaveToolStripButton.Click += new System.EventHandler(this.SaveToolStripButton_Click);
+            this.SaveToolStripButton.Click += new System.EventHandler(this.ToolStripButton_Click);
             // 
             // PrintToolStripButton
             // 
@@ -121,7 +121,7 @@ namespace RadiationMeter
             this.PrintToolStripButton.Name = "PrintToolStripButton";
             this.PrintToolStripButton.Size = new System.Drawing.Size(23, 22);
             this.PrintToolStripButton.Text = "Print";
-            this.PrintToolStripButton.Click += new System.EventHandler(this.SaveToolStripButton_Click);
+            this.PrintToolStripButton.Click += new System.EventHandler(this.ToolStripButton_Click);
             // 
             // tabPageinfo
             // 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using System.IO.Ports;
 using Yaowi.Common.Windows.Controls;
 using Yaowi.Common.Collections;
 
@@ -66,7 +65,7 @@ namespace RadiationMeter
             }
         }
 
-        private void SaveToolStripButton_Click(object sender, EventArgs e)
+        private void ToolStripButton_Click(object sender, EventArgs e)
         {
             // Both toolbar buttons share this handler and are told apart by Name. Renaming a
             // button in the designer silently disables its action.
